@@ -1,0 +1,6 @@
+// Stand-in for Unity's ScreenOrientation.
+namespace UnityEngine {
+	public enum ScreenOrientation {
+		Landscape
+	}
+}

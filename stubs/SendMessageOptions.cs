@@ -1,0 +1,7 @@
+// Stand-in for Unity's SendMessageOptions.
+namespace UnityEngine {
+	public enum SendMessageOptions {
+		RequireReceiver,
+		DontRequireReceiver
+	}
+}
