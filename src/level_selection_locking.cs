@@ -32,13 +32,10 @@ public class level_selection_locking : MonoBehaviour {
 			if(i<=unlock)
 			{
 				unlocked_levels[i].SetActive(true);
-				// levels_unlocked is compared with a position inside the mission, so in later
-				// missions the newest-level highlight fires only when the two numbers happen to
-				// match.
-				if(levels_unlocked == i)
+				if(unlock == i)
 				{
 					desired_scroll_rect.SendMessage("unlocked_level_is",unlocked_levels[i]);
-					unlocked_levels[levels_unlocked].GetComponent<Animator>().SetBool("unlocked",true);
+					unlocked_levels[i].GetComponent<Animator>().SetBool("unlocked",true);
 				}
 			}
 			else

@@ -4,7 +4,9 @@ using Xunit;
 public class level_selection_test {
 	[Theory]
 	[InlineData (12, 1, 5, 0)]
+	[InlineData (12, 2, 2, 2)]
 	[InlineData (12, 3, 0, 0)]
+	[InlineData (5, 0, 5, 5)]
 	public void buttons_show_the_mission_unlocked_levels_and_highlight_the_newest (int levels_unlocked, int mission, int unlocked, int newest)
 	{
 		PlayerPrefs.DeleteAll ();
