@@ -2,15 +2,11 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-[assembly: CollectionBehavior (DisableTestParallelization = true)]
-
 public class loading_screen_test {
 	[Fact]
 	public void loading_shows_the_percentage_holds_at_99_for_15_frames_then_activates_the_scene ()
 	{
-		scenes.open ("level");
-		Engine.Step (1);
-		InGameGUI gui = (InGameGUI)Object.FindObjectOfType (typeof(InGameGUI));
+		InGameGUI gui = in_game_gui_test.start_level (1);
 		gui.home_btn_pressed ();
 		loading_text loading = (loading_text)gui.loading_obj.GetComponent (typeof(loading_text));
 		Engine.Step (5);
