@@ -26,11 +26,7 @@ public static class Program {
 				Console.WriteLine ("no HUD in this scene for " + args[i]);
 				continue;
 			}
-			if (button.Length > 1) {
-				hud.gameObject.SendMessage (button[0], argument (button[1]));
-			} else {
-				hud.SendMessage (button[0]);
-			}
+			hud.gameObject.SendMessage (button[0], button.Length > 1 ? argument (button[1]) : null);
 			Engine.Step (90);
 			Console.WriteLine ("== " + args[i] + ": " + scenes.describe ());
 		}

@@ -26,9 +26,12 @@ namespace UnityEngine {
 			active = value;
 			foreach (Component item in components.ToArray ()) {
 				MonoBehaviour behaviour = item as MonoBehaviour;
-				if (behaviour != null && value) {
+				if (behaviour == null) {
+					continue;
+				}
+				if (value) {
 					behaviour.activate ();
-				} else if (behaviour != null) {
+				} else {
 					behaviour.receive ("OnDisable", null);
 					Engine.routines.RemoveAll (routine => routine.owner == behaviour);
 				}
