@@ -801,7 +801,7 @@ public class InGameGUI : MonoBehaviour {
 	{
 		if(success_native_banner)
 		{
-			success_native_banner.SetActive(false);
+			success_native_banner.SetActive(true);
 		}
 	}
 

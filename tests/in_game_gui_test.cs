@@ -249,6 +249,9 @@ public class in_game_gui_test {
 		Assert.True (gui.native_banner.activeSelf);
 		Assert.Contains ("ads: priority ad shown", printed (gui.show_fb_ad));
 		Assert.Contains ("did not go through", printed (gui.remove_ads));
+		gui.hide_success_banner ();
+		gui.show_success_banner ();
+		Assert.True (gui.success_native_banner.activeSelf);
 	}
 
 	[Fact]
