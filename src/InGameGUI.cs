@@ -285,7 +285,7 @@ public class InGameGUI : MonoBehaviour {
 		loading_obj.SetActive (true);
 		game_data.is_game_end=false;
 		loading_obj.SendMessage ("start_loading_loaded");
-		((Camera)Camera.main).SendMessage ("play_click_sound");
+		Camera.main.SendMessage ("play_click_sound");
 		PlayerPrefs.SetInt ("Playing_first_time", 0);
 	}
 
@@ -296,7 +296,7 @@ public class InGameGUI : MonoBehaviour {
 		loading_obj.SetActive (true);
 		game_data.is_game_end=false;
 		loading_obj.SendMessage ("start_loading", "main_menu");
-		((Camera)Camera.main).SendMessage ("play_click_sound");
+		Camera.main.SendMessage ("play_click_sound");
 		PlayerPrefs.SetInt ("Playing_first_time", 0);
 	}
 
@@ -304,7 +304,7 @@ public class InGameGUI : MonoBehaviour {
 	{
 		Application.OpenURL (links.rate_us_link);
 		PlayerPrefs.SetInt ("rate_us_pressed", 1);
-		((Camera)Camera.main).SendMessage ("play_click_sound");
+		Camera.main.SendMessage ("play_click_sound");
 	}
 	
 	public void next_button_pressed()
@@ -331,12 +331,12 @@ public class InGameGUI : MonoBehaviour {
 		adv_obj.SetActive (false);
 		store_panel.SetActive (true);
 		store_panel.SendMessage ("set_prev_panel", level_fail_panel);
-		((Camera)Camera.main).SendMessage ("play_click_sound");
+		Camera.main.SendMessage ("play_click_sound");
 	}
 	
 	public void upgrade_button_pressed()
 	{
-		((Camera)Camera.main).SendMessage ("play_click_sound");
+		Camera.main.SendMessage ("play_click_sound");
 		Time.timeScale = 1;
 		
 		game_data.is_game_end=false;
@@ -442,7 +442,7 @@ public class InGameGUI : MonoBehaviour {
 	{
 		Show_Banner();
 
-		show_values[] t_values= (show_values[])(UnityEngine.Object.FindObjectsOfType(typeof(show_values)) as show_values[]);
+		show_values[] t_values= UnityEngine.Object.FindObjectsOfType(typeof(show_values)) as show_values[];
 
 		foreach(show_values item in t_values)
 		{
@@ -495,7 +495,7 @@ public class InGameGUI : MonoBehaviour {
 			total_coins_collected = total_coins_collected + total_coins;
 			PlayerPrefs.SetInt ("total_coins", total_coins_collected);
 
-			((Camera)Camera.main).SendMessage ("play_mission_accomplish_sound", SendMessageOptions.DontRequireReceiver);
+			Camera.main.SendMessage ("play_mission_accomplish_sound", SendMessageOptions.DontRequireReceiver);
 
 			if (GameObject.FindGameObjectWithTag ("ingame_music") != null) {
 				GameObject.FindGameObjectWithTag ("ingame_music").SendMessage ("change_music", 2);

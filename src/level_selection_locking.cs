@@ -53,6 +53,6 @@ public class level_selection_locking : MonoBehaviour {
 			}
 		}
 
-		((Camera)Camera.main).SendMessage ("Click");		
+		Camera.main.SendMessage ("Click");		
 	}
 }
