@@ -152,9 +152,8 @@ public class InGameGUI : MonoBehaviour {
 		player_damage_script= GameObject.FindGameObjectWithTag ("Player").GetComponent(typeof(player_damage_controller)) as player_damage_controller;
 
 		update_soldier_killed ();
-		int a = 0;
 		// Zero damage fills the health bar and text from the player's full total_health.
-		health_changes (a);
+		health_changes (0);
 		if (GameObject.FindGameObjectWithTag("Player") != null)
 		{
 			player = GameObject.FindGameObjectWithTag("Player");
