@@ -34,7 +34,7 @@ public class InGameGUI : MonoBehaviour {
 	[HideInInspector]
 	public int Mode = 0;
 	private int soldier_killed=0;
-	private int infantry_units_killed=0;
+	private int humvee_destroyed=0;
 	private int heli_destroyed=0;
 	[HideInInspector]
 	public int rocket_remaining;
@@ -452,7 +452,7 @@ public class InGameGUI : MonoBehaviour {
 		disable_para_objs();
 
 		soldier_killed = GameManager.soldier_killed;
-		infantry_units_killed = GameManager.humvee_destroyed;
+		humvee_destroyed = GameManager.humvee_destroyed;
 		heli_destroyed = GameManager.heli_destroyed;
 		// Each soldier is worth 3 to 5 coins. The int overload of Random.Range excludes its upper
 		// bound.
@@ -463,7 +463,7 @@ public class InGameGUI : MonoBehaviour {
 		
 		
 		// With 10 soldiers at 4, 2 humvees and 1 helicopter, this gives 40 + 10 + 10 = 60 coins.
-		total_coins = (soldier_killed * per_soldier) + (infantry_units_killed * 5) + (heli_destroyed * 10);
+		total_coins = (soldier_killed * per_soldier) + (humvee_destroyed * 5) + (heli_destroyed * 10);
 		
 		if (game_status) {
 			int min_level_to_get_rewarded = PlayerPrefs.GetInt ("levels_unlocked");
@@ -570,12 +570,12 @@ public class InGameGUI : MonoBehaviour {
 
 	public void check_for_rockets()
 	{
-		int miss = PlayerPrefs.GetInt ("saved_missiles", 0);
-		print (miss);
+		int saved_missiles = PlayerPrefs.GetInt ("saved_missiles", 0);
+		print (saved_missiles);
 		// The saved count never goes up here. It stays at the smaller of the stored value and
 		// rocket_remaining.
-		if (rocket_remaining > miss) {
-			PlayerPrefs.SetInt ("saved_missiles", miss);
+		if (rocket_remaining > saved_missiles) {
+			PlayerPrefs.SetInt ("saved_missiles", saved_missiles);
 		} else {
 			PlayerPrefs.SetInt ("saved_missiles", rocket_remaining);
 		}
